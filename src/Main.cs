@@ -116,8 +116,9 @@ namespace Football
             allDie.WaitOne();
 
             // Reached only after the scoreboard releases allDie; until then this Load handler
-            // keeps the Main thread blocked.
-            this.Close();
+            // keeps the Main thread blocked. Exit raises MainClosing like Close, which Mono refuses
+            // while another thread's dialog is active.
+            Application.Exit();
         }
 
         //logic watches over the random motion of the defenders
@@ -263,7 +264,20 @@ namespace Football
             rb.Player_getSem(test, tackle, space,rb0,rb1,rb2,rb3,rb4,score);
             rb.recieveYards(80);
 
+            waitLoop(rb4);
             rb.ShowDialog();
+        }
+
+        //waits until form f runs its message loop. Under Mono two ShowDialog calls at once can
+        //crash and the last one takes the keyboard, so the scoreboard, the defenders and then
+        //the runner open one after another
+        private void waitLoop(Form f)
+        {
+            while (!f.IsHandleCreated)
+            {
+                Thread.Sleep(10);
+            }
+            f.Invoke(new MethodInvoker(delegate { }));
         }
 
         private void Form1_startrb0()
@@ -271,30 +285,35 @@ namespace Football
             // Each defender receives the other four as obstacles.
             rb0.RB2_dataIN(rb, tackle, rb1, rb2, rb3, rb4);
             rb0.im(0);
+            waitLoop(score);
             rb0.ShowDialog();
         }
         private void Form1_startrb1()
         {
             rb1.RB2_dataIN(rb, tackle, rb0, rb2, rb3, rb4);
             rb1.im(1);
+            waitLoop(rb0);
             rb1.ShowDialog();
         }
         private void Form1_startrb2()
         {
             rb2.RB2_dataIN(rb, tackle, rb0, rb1, rb3, rb4);
             rb2.im(2);
+            waitLoop(rb1);
             rb2.ShowDialog();
         }
         private void Form1_startrb3()
         {
             rb3.RB2_dataIN(rb, tackle, rb0, rb1, rb2, rb4);
             rb3.im(3);
+            waitLoop(rb2);
             rb3.ShowDialog();
         }
         private void Form1_startrb4()
         {
             rb4.RB2_dataIN(rb, tackle, rb0, rb1, rb2, rb3);
             rb4.im(4);
+            waitLoop(rb3);
             rb4.ShowDialog();
         }
 

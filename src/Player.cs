@@ -62,6 +62,14 @@ namespace Football
             spaceReady = false;
             score = ss;
             touch = new Touchdown();
+            // The banner takes the keyboard when it shows; once hidden the runner takes it back.
+            touch.VisibleChanged += delegate
+            {
+                if (!touch.Visible)
+                {
+                    Focus();
+                }
+            };
         }
 
         public void recieveYards(int y)

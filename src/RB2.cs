@@ -13,6 +13,7 @@ namespace Football
         /// </summary>
         private static Semaphore tackle;
         private static Player p;
+        private static Random random = new Random();
         /// <summary>
         /// The other four defenders, checked so that two defenders never step into the same cell.
         /// </summary>
@@ -98,7 +99,7 @@ namespace Football
             // and horizontal in every other case.
             bool sem = false;
             //randomly chooses direction, as long as it hasn't cornered
-            int i = new Random().Next();
+            int i = random.Next();
             //up and down
             if ((DesktopLocation.X == p.DesktopLocation.X) || (i % 2 == 0 && DesktopLocation.Y != p.DesktopLocation.Y ))
             {
@@ -172,7 +173,7 @@ namespace Football
             {
                 // A blocked defender hands its turn to a random one of the five, itself included.
                 // The chosen call repeats the whole step, including its own tackle check.
-                i = new Random().Next();
+                i = random.Next();
                 i %= 5;
                 if (i == 0)
                 {

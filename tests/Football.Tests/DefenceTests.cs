@@ -1,0 +1,34 @@
+using System.Drawing;
+using System.Linq;
+using Xunit;
+
+namespace Football.Tests
+{
+    public class DefenceTests
+    {
+        Game g = new Game();
+
+        [Fact]
+        public void ADefenderLandingOnTheRunnerTackles()
+        {
+            Game.Place(g.rb, 4, 1);
+            Game.Place(g.d[0], 4, 0);
+            g.d[0].MotionCity();
+            Assert.Equal(Game.Cell(4, 1), g.d[0].DesktopLocation);
+            Assert.True(g.tackle.WaitOne(0));
+        }
+
+        [Fact]
+        public void ADefenderStepsTowardTheRunnerButNeverOntoAnother()
+        {
+            g.d[4].MotionCity();
+            Assert.Equal(Game.Cell(7, 1), g.d[4].DesktopLocation);
+            // Defender 3 stands right of defender 1 in the runner's row, so its step is blocked.
+            Game.Place(g.d[3], 4, 1);
+            g.d[3].MotionCity();
+            Point[] cells = g.d.Select(d => d.DesktopLocation).ToArray();
+            Assert.Equal(5, cells.Distinct().Count());
+            Assert.False(g.tackle.WaitOne(0));
+        }
+    }
+}
