@@ -28,6 +28,20 @@ namespace Football
         private void RB2_Load(object sender, EventArgs e)
         {
         }
+
+        //under Mono a window moved from another thread reports its new place only later, and
+        //MotionCity reads it right after the move, so the move is made on the window's own thread
+        public new void SetDesktopLocation(int x, int y)
+        {
+            if (InvokeRequired)
+            {
+                Invoke(new MethodInvoker(delegate { base.SetDesktopLocation(x, y); }));
+            }
+            else
+            {
+                base.SetDesktopLocation(x, y);
+            }
+        }
   
         //method to getObjects
         public void RB2_dataIN(Player play, Semaphore s, RB2 r0, RB2 r1, RB2 r2, RB2 r3)

@@ -107,6 +107,13 @@ namespace Football
 
         public void updateScore()
         {
+            // Other threads call this, and Mono crashes when a label changes on a thread other
+            // than the window's own while it paints, so the change is handed to that thread.
+            if (InvokeRequired)
+            {
+                BeginInvoke(new MethodInvoker(updateScore));
+                return;
+            }
             scoreLabel.Text = "Home " + home + "   Away " + away;
             if (gameNotOver)
             {

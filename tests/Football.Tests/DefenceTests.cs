@@ -1,5 +1,7 @@
 using System.Drawing;
 using System.Linq;
+using System.Threading;
+using System.Windows.Forms;
 using Xunit;
 
 namespace Football.Tests
@@ -13,9 +15,15 @@ namespace Football.Tests
         {
             Game.Place(g.rb, 4, 1);
             Game.Place(g.d[0], 4, 0);
+            // As in the game, the defender's window runs on its own thread and another moves it.
+            Thread window = new Thread(delegate () { g.d[0].ShowDialog(); });
+            window.Start();
+            Game.WaitFor(() => g.d[0].Visible);
             g.d[0].MotionCity();
             Assert.Equal(Game.Cell(4, 1), g.d[0].DesktopLocation);
             Assert.True(g.tackle.WaitOne(0));
+            g.d[0].Invoke(new MethodInvoker(g.d[0].Close));
+            Assert.True(window.Join(5000));
         }
 
         [Fact]
