@@ -18,7 +18,8 @@ namespace Football.Tests
             // As in the game, the defender's window runs on its own thread and another moves it.
             Thread window = new Thread(delegate () { g.d[0].ShowDialog(); });
             window.Start();
-            Game.WaitFor(() => g.d[0].Visible);
+            Game.WaitFor(() => g.d[0].IsHandleCreated);
+            g.d[0].Invoke(new MethodInvoker(delegate { }));
             g.d[0].MotionCity();
             Assert.Equal(Game.Cell(4, 1), g.d[0].DesktopLocation);
             Assert.True(g.tackle.WaitOne(0));

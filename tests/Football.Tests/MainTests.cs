@@ -15,7 +15,7 @@ namespace Football.Tests
         ScoreBoard score;
 
         /// <summary>
-        /// Runs Main on an STA thread as Program does, until the runner's window is up.
+        /// Runs Main on an STA thread as Program does, until the runner's window is made.
         /// </summary>
         void Start()
         {
@@ -26,7 +26,7 @@ namespace Football.Tests
             });
             thread.SetApartmentState(ApartmentState.STA);
             thread.Start();
-            Game.WaitFor(() => main != null && Game.Get<Player>(main, "rb") != null && Game.Get<Player>(main, "rb").Visible);
+            Game.WaitFor(() => main != null && Game.Get<Player>(main, "rb") != null && Game.Get<Player>(main, "rb").IsHandleCreated);
             rb = Game.Get<Player>(main, "rb");
             d = new RB2[5];
             for (int i = 0; i < 5; i++)
