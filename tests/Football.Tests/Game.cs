@@ -4,7 +4,6 @@ using System.Linq;
 using System.Reflection;
 using System.Threading;
 using System.Windows.Forms;
-using Football;
 using Xunit;
 
 // Main, Player and RB2 keep their semaphores in static fields, so the tests run one at a time.
