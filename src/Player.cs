@@ -154,6 +154,8 @@ namespace Football
                                     spaceReady = false;
                                     space.Release(1);
                                 }
+                                // The down is over: a defender on the goal cell is no second release.
+                                return;
                             }
                         }
                         break;
@@ -185,7 +187,7 @@ namespace Football
                                     spaceReady = false;
                                     space.Release(1);
                                 }
-
+                                return;
                             }
                             
                         }

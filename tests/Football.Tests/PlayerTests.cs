@@ -63,8 +63,12 @@ namespace Football.Tests
             g.rb.tt = false;
             g.rb.p1 = false;
             g.rb.yards = 99;
+            // A defender on the goal cell does not turn the touchdown into a second release.
+            Game.Place(g.d[0], 1, 1);
             Game.Key(g.rb, Keys.Left);
             Assert.Equal(7, g.score.away);
+            Assert.Equal(100, g.rb.yards);
+            Assert.True(g.tackle.WaitOne(0));
         }
     }
 }
