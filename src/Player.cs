@@ -154,7 +154,7 @@ namespace Football
                                     spaceReady = false;
                                     space.Release(1);
                                 }
-                                // The down is over: a defender on the goal cell is no second release.
+                                // The down is over, so the tackle check below is skipped.
                                 return;
                             }
                         }
