@@ -11,7 +11,7 @@ namespace Football
         /// All four start with count 1 and maximum 1. Form1_Load and the tackle watcher take the
         /// first count, so each later Release is one signal.
         /// </summary>
-        static Semaphore test, tackle, allDie, space;
+        static Semaphore snap, tackle, allDie, space;
         Player rb;
         RB2 rb0, rb1, rb2, rb3, rb4;
         ScoreBoard score;
@@ -57,9 +57,9 @@ namespace Football
         //initializes the objects and starts the threads
         private void Form1_Load(object sender, EventArgs e)
         {
-            //test,tackle,allDie,space come from Main
+            //snap,tackle,allDie,space come from Main
             //they are a means to controlling all the objects
-            test = new Semaphore(1, 1);
+            snap = new Semaphore(1, 1);
             tackle = new Semaphore(1, 1);
             allDie = new Semaphore(1, 1);
             space = new Semaphore(1, 1);
@@ -86,8 +86,8 @@ namespace Football
 
             //both initial semaphores are acquired
             space.WaitOne();
-            // Taking test's only count makes the logic thread block until the first snap.
-            test.WaitOne();
+            // Taking snap's only count makes the logic thread block until the first snap.
+            snap.WaitOne();
 
             //may not be necessary but used to indicate the position of runningback
             pos = true;
@@ -125,7 +125,7 @@ namespace Football
         private void Form1_StartLogic()
         {
             //sleep time used to control speed of defense
-            test.WaitOne();
+            snap.WaitOne();
             sleepTime = 0;
             while (true) {
                 // i ends up 0 to 4 and picks which defender moves this tick. Next() is never
@@ -178,8 +178,8 @@ namespace Football
                     // reads p1 to place defenders 0, 2 and 4.
                     startPos();
                     rb.newDown();
-                    // Blocks until the next snap releases test.
-                    test.WaitOne();
+                    // Blocks until the next snap.
+                    snap.WaitOne();
                 }
                 //the defense moves randomly up,down or left right
                 else
@@ -261,7 +261,7 @@ namespace Football
         //all start methods are to control their respective threads
         private void Form1_startRB()
         {
-            rb.Player_getSem(test, tackle, space,rb0,rb1,rb2,rb3,rb4,score);
+            rb.Player_getSem(snap, tackle, space,rb0,rb1,rb2,rb3,rb4,score);
             rb.recieveYards(80);
 
             waitLoop(rb4);

@@ -11,7 +11,7 @@ namespace Football
         /// The running back's window: one cell of a grid nine columns wide and three rows high,
         /// moved by its own key handler.
         /// </summary>
-        public Semaphore test;
+        public Semaphore snap;
         /// <summary>
         /// Static, so every Player shares it. It is released once per tackle or touchdown and
         /// consumed by Main's tackle watcher.
@@ -51,7 +51,7 @@ namespace Football
         //and creates new touchdown image so it can be hidden / shown
         public void Player_getSem(Semaphore newSem, Semaphore tkle, Semaphore sp, RB2 r0, RB2 r1, RB2 r2, RB2 r3, RB2 r4, ScoreBoard ss)
         {
-            test = newSem;
+            snap = newSem;
             tackle = tkle;
             space = sp;
             rb0 = r0;
@@ -97,13 +97,13 @@ namespace Football
         //moving right on first down and soon
         private void Player_KeyDown(object sender, KeyEventArgs e)
         {
-            // The first Up, Down or forward key of a down is the snap: it releases test, waking
-            // Main's logic thread. cc keeps this to one release per down, since test holds at most
+            // The first Up, Down or forward key of a down is the snap: it releases snap, waking
+            // Main's logic thread. cc keeps this to one release per down, since snap holds at most
             // one count.
             if ( score.gameNotOver && cc == 0 && ( e.KeyCode == Keys.Up || e.KeyCode == Keys.Down
                 || (p1 && e.KeyCode == Keys.Right) || (!p1 && e.KeyCode == Keys.Left) ))
             {
-                test.Release(1);
+                snap.Release(1);
                 cc++;
             }
             // Movement keys do nothing between a tackle and the start of the next down.

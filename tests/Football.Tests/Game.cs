@@ -19,11 +19,11 @@ namespace Football.Tests
         public Player rb = new Player();
         public RB2[] d = { new RB2(), new RB2(), new RB2(), new RB2(), new RB2() };
         public ScoreBoard score = new ScoreBoard();
-        public Semaphore test = Taken(), tackle = Taken(), allDie = Taken(), space = Taken();
+        public Semaphore snap = Taken(), tackle = Taken(), allDie = Taken(), space = Taken();
 
         public Game()
         {
-            rb.Player_getSem(test, tackle, space, d[0], d[1], d[2], d[3], d[4], score);
+            rb.Player_getSem(snap, tackle, space, d[0], d[1], d[2], d[3], d[4], score);
             rb.recieveYards(80);
             for (int i = 0; i < 5; i++)
             {

@@ -11,15 +11,15 @@ namespace Football.Tests
         public void TheFirstKeyOfADownSnapsAndTheRunnerMovesOnTheGrid()
         {
             Game.Key(g.rb, Keys.Left);
-            Assert.False(g.test.WaitOne(0));
+            Assert.False(g.snap.WaitOne(0));
             Assert.Equal(Game.Cell(0, 1), g.rb.DesktopLocation);
             Game.Key(g.rb, Keys.Right);
-            Assert.True(g.test.WaitOne(0));
+            Assert.True(g.snap.WaitOne(0));
             Assert.Equal(Game.Cell(1, 1), g.rb.DesktopLocation);
             Assert.Equal(79, g.rb.yards);
             Game.Key(g.rb, Keys.Up);
             Game.Key(g.rb, Keys.Up);
-            Assert.False(g.test.WaitOne(0));
+            Assert.False(g.snap.WaitOne(0));
             Assert.Equal(Game.Cell(1, 0), g.rb.DesktopLocation);
             Game.Key(g.rb, Keys.Down);
             Game.Key(g.rb, Keys.Down);
