@@ -93,7 +93,7 @@ namespace Football
             pos = true;
 
             //all threads empedded in this method are started and the runningback's Player object
-            //'tt' boolean set to false
+            //'downOver' boolean set to false
             logic.Start();
             // Each window gets its own thread because ShowDialog runs a modal message loop until
             // that window closes.
@@ -104,7 +104,7 @@ namespace Football
             rb2Thread.Start();
             rb3Thread.Start();
             rb4Thread.Start();
-            rb.tt = false;
+            rb.downOver = false;
 
             //allDie semaphore is acquired, it is released again by the scoreboard
             allDie.WaitOne();
@@ -136,14 +136,14 @@ namespace Football
                 // sleepTime is 0 just after a snap, so the first defender moves at once; later
                 // moves wait score.speed.
                 Thread.Sleep(sleepTime);
-                if (rb.tt)
+                if (rb.downOver)
                 {
                     // Lets a Space or Enter press in Player release space. This thread then sleeps
                     // until that happens.
                     rb.spaceReady = true;
                     space.WaitOne();
                     //starts a new series
-                    rb.tt = false;
+                    rb.downOver = false;
                     // After a score the sides swap. A p1 touchdown leaves yards at 0, so the other
                     // side starts at 20 and runs toward 100; the reverse case starts at 80 and
                     // runs toward 0.
@@ -335,7 +335,7 @@ namespace Football
             {
                 tackle.WaitOne();
                 // Blocks Player's movement keys and lets the logic thread end the down.
-                rb.tt = true;
+                rb.downOver = true;
                 if (score.timeOver)
                 {
                     score.quarterDown();

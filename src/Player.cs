@@ -21,24 +21,24 @@ namespace Football
         public RB2 rb0, rb1, rb2, rb3, rb4;
         public Touchdown touch;
         public ScoreBoard score;
-        private int cc;
+        private int snapCount;
         /// <summary>
         /// Distance left to the goal. With p1 true it counts down from 80 to 0; with p1 false it
         /// counts up from 20 to 100.
         /// </summary>
         public int yards;
         /// <summary>
-        /// tt is set by Main's tackle watcher and blocks movement keys until the next down; td
-        /// marks a down that ended in a score.
+        /// downOver is set by Main's tackle watcher and blocks movement keys until the next down;
+        /// td marks a down that ended in a score.
         /// </summary>
-        public bool tt,td,p1;
+        public bool downOver,td,p1;
         public bool spaceReady;
 
         public Player()
         {
             InitializeComponent();
             p1 = true; //controls which end of field the runningback is on
-            cc = 0; //needs to be 0 to start snapping
+            snapCount = 0; //needs to be 0 to start snapping
             td = false; //used when he scores touchdown
             this.TransparencyKey = Color.White;
         }
@@ -81,7 +81,7 @@ namespace Football
         public void newDown()
         {
             // Re-arms the snap so the first movement key of the new down wakes the defense again.
-            cc = 0;
+            snapCount = 0;
             if (p1)
             {
                 SetDesktopLocation(0, (Screen.PrimaryScreen.Bounds.Height * 1) / 3);
@@ -98,16 +98,16 @@ namespace Football
         private void Player_KeyDown(object sender, KeyEventArgs e)
         {
             // The first Up, Down or forward key of a down is the snap: it releases snap, waking
-            // Main's logic thread. cc keeps this to one release per down, since snap holds at most
-            // one count.
-            if ( score.gameNotOver && cc == 0 && ( e.KeyCode == Keys.Up || e.KeyCode == Keys.Down
+            // Main's logic thread. snapCount keeps this to one release per down, since snap holds at
+            // most one count.
+            if ( score.gameNotOver && snapCount == 0 && ( e.KeyCode == Keys.Up || e.KeyCode == Keys.Down
                 || (p1 && e.KeyCode == Keys.Right) || (!p1 && e.KeyCode == Keys.Left) ))
             {
                 snap.Release(1);
-                cc++;
+                snapCount++;
             }
             // Movement keys do nothing between a tackle and the start of the next down.
-            if (score.gameNotOver && tt == false)
+            if (score.gameNotOver && downOver == false)
             {
                 switch (e.KeyCode)
                 {

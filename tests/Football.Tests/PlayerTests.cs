@@ -54,13 +54,13 @@ namespace Football.Tests
             Assert.True(g.rb.touch.Visible);
             Assert.True(g.tackle.WaitOne(0));
             // Main's tackle watcher and logic thread end the down.
-            g.rb.tt = true;
+            g.rb.downOver = true;
             g.rb.spaceReady = true;
             Game.Key(g.rb, Keys.Space);
             Assert.False(g.rb.touch.Visible);
             Assert.True(g.space.WaitOne(0));
 
-            g.rb.tt = false;
+            g.rb.downOver = false;
             g.rb.p1 = false;
             g.rb.yards = 99;
             // A defender on the goal cell does not turn the touchdown into a second release.
