@@ -174,8 +174,8 @@ namespace Football
                         score.recieveYards(rb.yards);
                     }
                     sleepTime = 0;
-                    // This must run after p1 is flipped: startPos compares p1 with pos, and RB2.im
-                    // reads p1 to place defenders 0, 2 and 4.
+                    // This must run after p1 is flipped: startPos compares p1 with pos, and
+                    // RB2.setStartPos reads p1 to place defenders 0, 2 and 4.
                     startPos();
                     rb.newDown();
                     // Blocks until the next snap.
@@ -186,34 +186,34 @@ namespace Football
                 {
                     if (i == 0)
                     {
-                        rb0.MotionCity();
+                        rb0.MoveTowardRunner();
                         score.tick();
                         sleepTime = score.speed;
                     }
                     else if (i == 1)
                     {
-                        rb1.MotionCity();
+                        rb1.MoveTowardRunner();
                         score.tick();
                         sleepTime = score.speed;
                         
                     }
                     else if (i == 2)
                     {
-                        rb2.MotionCity();
+                        rb2.MoveTowardRunner();
                         score.tick();
                         sleepTime = score.speed;
                         
                     }
                     else if (i == 3)
                     {
-                        rb3.MotionCity();
+                        rb3.MoveTowardRunner();
                         score.tick();
                         sleepTime = score.speed;
                         
                     }
                     else if (i == 4)
                     {
-                        rb4.MotionCity();
+                        rb4.MoveTowardRunner();
                         score.tick();
                         sleepTime = score.speed;
                         
@@ -249,11 +249,11 @@ namespace Football
                     rb.BackgroundImage = Football.Properties.Resources.rb;
                 }
             }
-            rb0.im(0);
-            rb1.im(1);
-            rb2.im(2);
-            rb3.im(3);
-            rb4.im(4);
+            rb0.setStartPos(0);
+            rb1.setStartPos(1);
+            rb2.setStartPos(2);
+            rb3.setStartPos(3);
+            rb4.setStartPos(4);
 
             pos = rb.p1;
         }
@@ -284,35 +284,35 @@ namespace Football
         {
             // Each defender receives the other four as obstacles.
             rb0.RB2_dataIN(rb, tackle, rb1, rb2, rb3, rb4);
-            rb0.im(0);
+            rb0.setStartPos(0);
             waitLoop(score);
             rb0.ShowDialog();
         }
         private void Form1_startrb1()
         {
             rb1.RB2_dataIN(rb, tackle, rb0, rb2, rb3, rb4);
-            rb1.im(1);
+            rb1.setStartPos(1);
             waitLoop(rb0);
             rb1.ShowDialog();
         }
         private void Form1_startrb2()
         {
             rb2.RB2_dataIN(rb, tackle, rb0, rb1, rb3, rb4);
-            rb2.im(2);
+            rb2.setStartPos(2);
             waitLoop(rb1);
             rb2.ShowDialog();
         }
         private void Form1_startrb3()
         {
             rb3.RB2_dataIN(rb, tackle, rb0, rb1, rb2, rb4);
-            rb3.im(3);
+            rb3.setStartPos(3);
             waitLoop(rb2);
             rb3.ShowDialog();
         }
         private void Form1_startrb4()
         {
             rb4.RB2_dataIN(rb, tackle, rb0, rb1, rb2, rb3);
-            rb4.im(4);
+            rb4.setStartPos(4);
             waitLoop(rb3);
             rb4.ShowDialog();
         }

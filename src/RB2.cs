@@ -30,7 +30,8 @@ namespace Football
         }
 
         //under Mono a window moved from another thread reports its new place only later, and
-        //MotionCity reads it right after the move, so the move is made on the window's own thread
+        //MoveTowardRunner reads it right after the move, so the move is made on the window's own
+        //thread
         public new void SetDesktopLocation(int x, int y)
         {
             if (InvokeRequired)
@@ -55,7 +56,7 @@ namespace Football
         }
          
         //method to set positions
-        public void im(int num)
+        public void setStartPos(int num)
         {
             // Start cells on the 9 by 3 grid; p must already be set by RB2_dataIN. Defenders 1 and
             // 3 always take the middle row of columns 3 and 5. With p1 true, 0 and 2 take the
@@ -106,12 +107,12 @@ namespace Football
         }
          
         //motion of defenders
-        public void MotionCity()
+        public void MoveTowardRunner()
         {
             // One step toward the runner. In the runner's column the defender always moves
             // vertically. Otherwise a coin flip chooses vertical, but only while the rows differ,
             // and horizontal in every other case.
-            bool sem = false;
+            bool blocked = false;
             //randomly chooses direction, as long as it hasn't cornered
             int i = random.Next();
             //up and down
@@ -121,13 +122,13 @@ namespace Football
                 if (DesktopLocation.Y > p.DesktopLocation.Y )
                 {
                     // The target is one row up, H/3 pixels. If another defender already holds that
-                    // cell, the step is dropped and sem is set.
+                    // cell, the step is dropped and blocked is set.
                     if( (DesktopLocation.X == o0.DesktopLocation.X && DesktopLocation.Y - (Screen.PrimaryScreen.Bounds.Height  / 3) == o0.DesktopLocation.Y) ||
                         (DesktopLocation.X == o1.DesktopLocation.X && DesktopLocation.Y - (Screen.PrimaryScreen.Bounds.Height  / 3) == o1.DesktopLocation.Y) ||
                         (DesktopLocation.X == o2.DesktopLocation.X && DesktopLocation.Y - (Screen.PrimaryScreen.Bounds.Height  / 3) == o2.DesktopLocation.Y) ||
                         (DesktopLocation.X == o3.DesktopLocation.X && DesktopLocation.Y - (Screen.PrimaryScreen.Bounds.Height  / 3) == o3.DesktopLocation.Y) )
                     {
-                        sem = true;
+                        blocked = true;
                     }
                     else
                         this.SetDesktopLocation(DesktopLocation.X, DesktopLocation.Y - (Screen.PrimaryScreen.Bounds.Height  / 3));
@@ -140,7 +141,7 @@ namespace Football
                         (DesktopLocation.X == o2.DesktopLocation.X && DesktopLocation.Y + (Screen.PrimaryScreen.Bounds.Height  / 3) == o2.DesktopLocation.Y) ||
                         (DesktopLocation.X == o3.DesktopLocation.X && DesktopLocation.Y + (Screen.PrimaryScreen.Bounds.Height  / 3) == o3.DesktopLocation.Y) )
                     {
-                        sem = true;
+                        blocked = true;
                     }
                     else
                     this.SetDesktopLocation(DesktopLocation.X, DesktopLocation.Y + (Screen.PrimaryScreen.Bounds.Height  / 3));
@@ -160,7 +161,7 @@ namespace Football
                         (DesktopLocation.Y == o2.DesktopLocation.Y && DesktopLocation.X - (Screen.PrimaryScreen.Bounds.Width / 9) == o2.DesktopLocation.X ) ||
                         (DesktopLocation.Y == o3.DesktopLocation.Y && DesktopLocation.X - (Screen.PrimaryScreen.Bounds.Width / 9) == o3.DesktopLocation.X ) )
                     {
-                        sem = true;
+                        blocked = true;
                     }
                     else
                     this.SetDesktopLocation(DesktopLocation.X - (Screen.PrimaryScreen.Bounds.Width / 9), DesktopLocation.Y);
@@ -174,7 +175,7 @@ namespace Football
                         (DesktopLocation.Y == o2.DesktopLocation.Y && DesktopLocation.X + (Screen.PrimaryScreen.Bounds.Width / 9) == o2.DesktopLocation.X) ||
                         (DesktopLocation.Y == o3.DesktopLocation.Y && DesktopLocation.X + (Screen.PrimaryScreen.Bounds.Width / 9) == o3.DesktopLocation.X) )
                     {
-                        sem = true;
+                        blocked = true;
                     }
                        else
                     this.SetDesktopLocation(DesktopLocation.X + (Screen.PrimaryScreen.Bounds.Width / 9), DesktopLocation.Y);
@@ -183,7 +184,7 @@ namespace Football
             }
              
             //move in a random direction
-            if (sem == true)
+            if (blocked == true)
             {
                 // A blocked defender hands its turn to a random one of the five, itself included.
                 // The chosen call repeats the whole step, including its own tackle check.
@@ -191,23 +192,23 @@ namespace Football
                 i %= 5;
                 if (i == 0)
                 {
-                    MotionCity();
+                    MoveTowardRunner();
                 }
                 else if (i == 1)
                 {
-                    o0.MotionCity();
+                    o0.MoveTowardRunner();
                 }
                 else if (i == 2)
                 {
-                    o1.MotionCity();
+                    o1.MoveTowardRunner();
                 }
                 else if (i == 3)
                 {
-                    o2.MotionCity();
+                    o2.MoveTowardRunner();
                 }
                 else if (i == 4)
                 {
-                    o3.MotionCity();
+                    o3.MoveTowardRunner();
                 }
             }
             //if a tackle is performed(same position as runningback)

@@ -20,7 +20,7 @@ namespace Football.Tests
             window.Start();
             Game.WaitFor(() => g.d[0].IsHandleCreated);
             g.d[0].Invoke(new MethodInvoker(delegate { }));
-            g.d[0].MotionCity();
+            g.d[0].MoveTowardRunner();
             Assert.Equal(Game.Cell(4, 1), g.d[0].DesktopLocation);
             Assert.True(g.tackle.WaitOne(0));
             g.d[0].Invoke(new MethodInvoker(g.d[0].Close));
@@ -30,11 +30,11 @@ namespace Football.Tests
         [Fact]
         public void ADefenderStepsTowardTheRunnerButNeverOntoAnother()
         {
-            g.d[4].MotionCity();
+            g.d[4].MoveTowardRunner();
             Assert.Equal(Game.Cell(7, 1), g.d[4].DesktopLocation);
             // Defender 3 stands right of defender 1 in the runner's row, so its step is blocked.
             Game.Place(g.d[3], 4, 1);
-            g.d[3].MotionCity();
+            g.d[3].MoveTowardRunner();
             Point[] cells = g.d.Select(d => d.DesktopLocation).ToArray();
             Assert.Equal(5, cells.Distinct().Count());
             Assert.False(g.tackle.WaitOne(0));

@@ -29,7 +29,7 @@ namespace Football.Tests
             {
                 RB2[] o = d.Where(x => x != d[i]).ToArray();
                 d[i].RB2_dataIN(rb, tackle, o[0], o[1], o[2], o[3]);
-                d[i].im(i);
+                d[i].setStartPos(i);
             }
             score.getInstances(rb, allDie);
         }
