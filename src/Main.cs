@@ -130,9 +130,8 @@ namespace Football
             while (true) {
                 // i ends up 0 to 4 and picks which defender moves this tick. Next() is never
                 // negative, so the remainder is never negative either.
-                int stop = 5;
                 int i = new Random().Next();
-                i %= (stop);
+                i %= 5;
                 // sleepTime is 0 just after a snap, so the first defender moves at once; later
                 // moves wait score.speed.
                 Thread.Sleep(sleepTime);
